@@ -50,13 +50,13 @@ public class MainLogicinGame : MonoBehaviour {
   
     /// <summary>
     /// Only objects whose active state differs are toggled, so objects already in the requested
-    /// state are left as they are. Active state is read with activeInHierarchy, so a body hidden
-    /// only by an inactive parent still gets SetActive.
+    /// state are left as they are. Active state is read with activeSelf, so a body hidden
+    /// only by an inactive parent still gets SetActive(false).
     /// </summary>
     public void SetAllObects(bool IsActive) {
        
         foreach (var item in Bodies) {
-            if (item.activeInHierarchy != IsActive) {
+            if (item.activeSelf != IsActive) {
                 item.SetActive(IsActive);
             }
         

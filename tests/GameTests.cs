@@ -65,6 +65,12 @@ public class GameTests
         Assert.DoesNotContain(logic.Bodies, body => body.activeInHierarchy);
         logic.SetAllObects(true);
         Assert.All(logic.Bodies, body => Assert.True(body.activeInHierarchy));
+        var goal = new GameObject("Goal");
+        logic.Bodies[0].transform.parent = goal.transform;
+        goal.SetActive(false);
+        logic.SetAllObects(false);
+        goal.SetActive(true);
+        Assert.False(logic.Bodies[0].activeInHierarchy);
         logic.gameObject.SetActive(false);
     }
 

@@ -40,7 +40,7 @@ namespace UnityEngine
     public class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        bool activeSelf = true;
+        public bool activeSelf { get; private set; } = true;
 
         public GameObject(string name)
         {
