@@ -10,7 +10,7 @@ public class StatusImageShow : MonoBehaviour
 
     public int RandWinIndex;
 
-    private int RandLosendex;
+    private int RandLoseIndex;
 
     // Start is called before the first frame update
     void Start()
@@ -51,19 +51,19 @@ public class StatusImageShow : MonoBehaviour
     public void ShowLoseImage()
     {
         Debug.Log("Method is Called here");
-        RandLosendex = Random.Range(0, LoseImages.Length);
-        if (RandLosendex < (LoseImages.Length - 1))
+        RandLoseIndex = Random.Range(0, LoseImages.Length);
+        if (RandLoseIndex < (LoseImages.Length - 1))
         {
-            RandLosendex = RandLosendex + 1;
+            RandLoseIndex = RandLoseIndex + 1;
         }
-        else if (RandLosendex == (LoseImages.Length - 1))
+        else if (RandLoseIndex == (LoseImages.Length - 1))
         {
-            RandLosendex = 0;
+            RandLoseIndex = 0;
         }
 
         for (int i = 0; i < LoseImages.Length; i++)
         {
-            if (System.Array.IndexOf(LoseImages, LoseImages[i]) != RandLosendex)
+            if (System.Array.IndexOf(LoseImages, LoseImages[i]) != RandLoseIndex)
             {
                 LoseImages[i].SetActive(false);
             }
